@@ -12,15 +12,13 @@ public class GearScript : MonoBehaviour {
 	
 	void FixedUpdate () {
 		foreach(Touch touch in Input.touches) {
-			// This runs in every FixedUpdate while the touch is held, not only on Began, so
-			// holding the button makes the gear flip repeatedly. The break stops a second touch in
-			// the same step from flipping it back.
-			if (car.currentGear==1 && gear.guiTexture.HitTest(touch.position) && touch.phase != TouchPhase.Ended) {
+			// The break stops a second touch in the same step from flipping it back.
+			if (car.currentGear==1 && gear.guiTexture.HitTest(touch.position) && touch.phase == TouchPhase.Began) {
 				gear.guiTexture.texture = backGear;
 				car.currentGear = 0;
 				break;
 			}
-			else if (car.currentGear==0 && gear.guiTexture.HitTest(touch.position) && touch.phase != TouchPhase.Ended) {
+			else if (car.currentGear==0 && gear.guiTexture.HitTest(touch.position) && touch.phase == TouchPhase.Began) {
 				gear.guiTexture.texture = frontGear;
 				car.currentGear = 1;
 				break;
