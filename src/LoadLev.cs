@@ -13,9 +13,7 @@ public class LoadLev : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 		
-		// Key "Levno" differs in case from "LevNo" read in menuSr, and PlayerPrefs keys are
-		// case-sensitive. A missing key reads as 0, so nothing unlocks.
-		if (PlayerPrefs.GetInt ("Levno") >= 3)
+		if (PlayerPrefs.GetInt ("LevNo") >= 3)
 		{
 			// Saved value N unlocks slots 1 to N-2. For example, 5 unlocks slots 1, 2 and 3, and
 			// both arrays need at least 10 entries once the value reaches 11.
@@ -23,44 +21,44 @@ public class LoadLev : MonoBehaviour {
 			unlocked[1].SetActive(true);
 		}
 		
-		if (PlayerPrefs.GetInt ("Levno") >= 4)
+		if (PlayerPrefs.GetInt ("LevNo") >= 4)
 		{
 			locked[2].SetActive(false);
 			unlocked[2].SetActive(true);
 		}	
-		if (PlayerPrefs.GetInt ("Levno") >= 5)
+		if (PlayerPrefs.GetInt ("LevNo") >= 5)
 		{
 			locked[3].SetActive(false);
 			unlocked[3].SetActive(true);
 		}
-		if (PlayerPrefs.GetInt ("Levno") >= 6)
+		if (PlayerPrefs.GetInt ("LevNo") >= 6)
 		{
 			locked[4].SetActive(false);
 			unlocked[4].SetActive(true);
 		}
-		if (PlayerPrefs.GetInt ("Levno") >= 7)
+		if (PlayerPrefs.GetInt ("LevNo") >= 7)
 		{
 			locked[5].SetActive(false);
 			unlocked[5].SetActive(true);
 		}
 		
-		if (PlayerPrefs.GetInt ("Levno") >= 8)
+		if (PlayerPrefs.GetInt ("LevNo") >= 8)
 		{
 			locked[6].SetActive(false);
 			unlocked[6].SetActive(true);
 		}
 		
-		if (PlayerPrefs.GetInt ("Levno") >= 9)
+		if (PlayerPrefs.GetInt ("LevNo") >= 9)
 		{
 			locked[7].SetActive(false);
 			unlocked[7].SetActive(true);
 		}
-		if (PlayerPrefs.GetInt ("Levno") >= 10)
+		if (PlayerPrefs.GetInt ("LevNo") >= 10)
 		{
 			locked[8].SetActive(false);
 			unlocked[8].SetActive(true);
 		}
-		if (PlayerPrefs.GetInt ("Levno") >= 11)
+		if (PlayerPrefs.GetInt ("LevNo") >= 11)
 		{
 			locked[9].SetActive(false);
 			unlocked[9].SetActive(true);

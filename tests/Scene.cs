@@ -35,4 +35,28 @@ public static class Scene
 		texture.pixelInset = pixelInset;
 		return texture;
 	}
+
+	/// <summary>
+	/// Cards under one parent in this sibling order, each with a stopped Animator whose starting
+	/// controller is the named one.
+	/// </summary>
+	public static GameObject[] Cards(params (string name, string controller)[] cards)
+	{
+		Transform parent = new GameObject("Cards").transform;
+		GameObject[] objects = new GameObject[cards.Length];
+		for (int i = 0; i < cards.Length; i++)
+		{
+			objects[i] = new GameObject(cards[i].name);
+			objects[i].transform.SetParent(parent);
+			Animator animator = objects[i].AddComponent<Animator>();
+			animator.enabled = false;
+			animator.runtimeAnimatorController = Resources.Load(cards[i].controller) as RuntimeAnimatorController;
+		}
+		return objects;
+	}
+
+	public static string Controller(GameObject card)
+	{
+		return card.GetComponent<Animator>().runtimeAnimatorController.name;
+	}
 }
