@@ -14,56 +14,56 @@ public class DrivingTests
 	[Fact]
 	public void GasPedalSetsFullSpeedWhileHeldAndZeroWhenLifted()
 	{
-		GUITexture pedal = Scene.Button("Gas", new Rect(1700, 50, 150, 200));
+		GUITexture pedal = Host.Button("Gas", new Rect(1700, 50, 150, 200));
 		GasScript gas = pedal.gameObject.AddComponent<GasScript>();
 		gas.gasPedal = pedal;
 		gas.car = car;
 
-		Scene.Frame(Scene.Touch(1750, 100, TouchPhase.Began));
+		Host.Frame(Host.TouchAt(1750, 100, TouchPhase.Began));
 		Assert.Equal(1, car.speed);
-		Scene.Frame(Scene.Touch(1750, 100, TouchPhase.Stationary));
+		Host.Frame(Host.TouchAt(1750, 100, TouchPhase.Stationary));
 		Assert.Equal(1, car.speed);
-		Scene.Frame(Scene.Touch(1750, 100, TouchPhase.Ended));
+		Host.Frame(Host.TouchAt(1750, 100, TouchPhase.Ended));
 		Assert.Equal(0, car.speed);
 	}
 
 	[Fact]
 	public void BrakeHeldUntilATouchEndsOverThePedal()
 	{
-		GUITexture pedal = Scene.Button("Brake", new Rect(1500, 50, 150, 200));
+		GUITexture pedal = Host.Button("Brake", new Rect(1500, 50, 150, 200));
 		BrakeScript brake = pedal.gameObject.AddComponent<BrakeScript>();
 		brake.brakePedal = pedal;
 		brake.car = car;
 
-		Scene.Frame(Scene.Touch(1550, 100, TouchPhase.Began));
+		Host.Frame(Host.TouchAt(1550, 100, TouchPhase.Began));
 		Assert.True(car.brakeButton);
-		Scene.Frame(Scene.Touch(1000, 100, TouchPhase.Ended));
+		Host.Frame(Host.TouchAt(1000, 100, TouchPhase.Ended));
 		Assert.True(car.brakeButton);
-		Scene.Frame(Scene.Touch(1550, 100, TouchPhase.Ended));
+		Host.Frame(Host.TouchAt(1550, 100, TouchPhase.Ended));
 		Assert.False(car.brakeButton);
-		Scene.Frame(Scene.Touch(1000, 100, TouchPhase.Began));
+		Host.Frame(Host.TouchAt(1000, 100, TouchPhase.Began));
 		Assert.False(car.brakeButton);
 	}
 
 	[Fact]
 	public void GearTogglesOnceATap()
 	{
-		GUITexture button = Scene.Button("Gear", new Rect(1300, 50, 100, 100));
+		GUITexture button = Host.Button("Gear", new Rect(1300, 50, 100, 100));
 		GearScript gear = button.gameObject.AddComponent<GearScript>();
 		gear.gear = button;
 		gear.backGear = new Texture2D(100, 100);
 		gear.frontGear = new Texture2D(100, 100);
 		gear.car = car;
 
-		Scene.Frame(Scene.Touch(1350, 100, TouchPhase.Began));
-		Scene.Frame(Scene.Touch(1350, 100, TouchPhase.Stationary));
-		Scene.Frame(Scene.Touch(1350, 100, TouchPhase.Stationary));
-		Scene.Frame(Scene.Touch(1350, 100, TouchPhase.Ended));
+		Host.Frame(Host.TouchAt(1350, 100, TouchPhase.Began));
+		Host.Frame(Host.TouchAt(1350, 100, TouchPhase.Stationary));
+		Host.Frame(Host.TouchAt(1350, 100, TouchPhase.Stationary));
+		Host.Frame(Host.TouchAt(1350, 100, TouchPhase.Ended));
 		Assert.Equal(1, car.currentGear);
 		Assert.Same(gear.frontGear, button.texture);
 
-		Scene.Frame(Scene.Touch(1350, 100, TouchPhase.Began));
-		Scene.Frame(Scene.Touch(1350, 100, TouchPhase.Stationary));
+		Host.Frame(Host.TouchAt(1350, 100, TouchPhase.Began));
+		Host.Frame(Host.TouchAt(1350, 100, TouchPhase.Stationary));
 		Assert.Equal(0, car.currentGear);
 		Assert.Same(gear.backGear, button.texture);
 	}
@@ -76,10 +76,10 @@ public class DrivingTests
 		Direction wheel = new GameObject("Wheel").AddComponent<Direction>();
 		wheel.wheelTexture = new Texture2D(256, 256);
 
-		Scene.Frame(Scene.Touch(153, 253, TouchPhase.Began));
-		Scene.Frame(Scene.Touch(53, 153, TouchPhase.Moved));
+		Host.Frame(Host.TouchAt(153, 253, TouchPhase.Began));
+		Host.Frame(Host.TouchAt(53, 153, TouchPhase.Moved));
 		Assert.Equal(90 / 500f, wheel.GetAngle(), 4);
-		Scene.Frame(Scene.Touch(53, 153, TouchPhase.Ended));
+		Host.Frame(Host.TouchAt(53, 153, TouchPhase.Ended));
 
 		Input.touches = new Touch[0];
 		Engine.Frame(0.25f);
@@ -96,19 +96,19 @@ public class DrivingTests
 		Direction wheel = new GameObject("Wheel").AddComponent<Direction>();
 		wheel.maximumAngle = 45;
 
-		Scene.Frame(Scene.Touch(153, 253, TouchPhase.Began));
-		Scene.Frame(Scene.Touch(53, 153, TouchPhase.Moved));
+		Host.Frame(Host.TouchAt(153, 253, TouchPhase.Began));
+		Host.Frame(Host.TouchAt(53, 153, TouchPhase.Moved));
 		Assert.Equal(1, wheel.GetAngle());
-		Scene.Frame(Scene.Touch(160, 160, TouchPhase.Moved));
+		Host.Frame(Host.TouchAt(160, 160, TouchPhase.Moved));
 		Assert.Equal(1, wheel.GetAngle());
-		Scene.Frame(Scene.Touch(253, 153, TouchPhase.Moved));
-		Scene.Frame(Scene.Touch(163, 53, TouchPhase.Moved));
+		Host.Frame(Host.TouchAt(253, 153, TouchPhase.Moved));
+		Host.Frame(Host.TouchAt(163, 53, TouchPhase.Moved));
 		Assert.Equal(-1, wheel.GetAngle());
-		Scene.Frame(Scene.Touch(163, 53, TouchPhase.Ended));
+		Host.Frame(Host.TouchAt(163, 53, TouchPhase.Ended));
 		Engine.Frame(1);
 
-		Scene.Frame(Scene.Touch(153, 400, TouchPhase.Began));
-		Scene.Frame(Scene.Touch(53, 153, TouchPhase.Moved));
+		Host.Frame(Host.TouchAt(153, 400, TouchPhase.Began));
+		Host.Frame(Host.TouchAt(53, 153, TouchPhase.Moved));
 		Assert.Equal(0, wheel.GetAngle());
 	}
 

@@ -96,7 +96,7 @@ public class MenuTests
 	[Fact]
 	public void CardCarouselSlidesATappedCardToTheTopAndLoadsTheTopCar()
 	{
-		GameObject[] cards = Scene.Cards(("CARRED", "Button2"), ("CARBLUE", "Button1"), ("CARYELLOW", "Button"));
+		GameObject[] cards = Host.Cards(("CARRED", "Button2"), ("CARBLUE", "Button1"), ("CARYELLOW", "Button"));
 		menuSr[] menus = cards.Select((card, i) =>
 		{
 			menuSr menu = card.AddComponent<menuSr>();
@@ -134,7 +134,7 @@ public class MenuTests
 	[Fact]
 	public void VehicleMenuStoresTheChosenVehicle()
 	{
-		GameObject[] cards = Scene.Cards(("CARRED", "Button2"), ("CARBLUE", "Button1"), ("CARYELLOW", "Button"));
+		GameObject[] cards = Host.Cards(("CARRED", "Button2"), ("CARBLUE", "Button1"), ("CARYELLOW", "Button"));
 		MenuDragSR[] menus = VehicleCards(cards, null);
 		Engine.Frame();
 
@@ -153,7 +153,7 @@ public class MenuTests
 	public void HelpTextHidesAfterTwoSecondsOrWhenItsCardLeavesTheTop()
 	{
 		GameObject helptext = new GameObject("Help");
-		GameObject[] cards = Scene.Cards(("CARRED", "Button2"), ("CARYELLOW", "Button1"), ("CARBLUE", "Button"));
+		GameObject[] cards = Host.Cards(("CARRED", "Button2"), ("CARYELLOW", "Button1"), ("CARBLUE", "Button"));
 		VehicleCards(cards, helptext);
 
 		Engine.Frame(1.5f);
