@@ -56,13 +56,8 @@ public class MenuTests
 
 	static menuSr[] LevelCards()
 	{
-		Transform parent = new GameObject("Cards").transform;
-		return Enumerable.Range(1, 30).Select(n =>
-		{
-			menuSr card = new GameObject("CAR" + n).AddComponent<menuSr>();
-			card.transform.SetParent(parent);
-			return card;
-		}).ToArray();
+		GameObject[] cards = Host.Cards(Enumerable.Range(1, 30).Select(n => ("CAR" + n, "Button")).ToArray());
+		return cards.Select(card => card.AddComponent<menuSr>()).ToArray();
 	}
 
 	[Fact]
