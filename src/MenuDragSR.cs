@@ -74,9 +74,12 @@ public class MenuDragSR : MonoBehaviour {
 			if (helptext1.activeSelf && gameObject.name=="CARBLUE")
 			{
 				// Help text also hides as soon as its card leaves the top position, without
-				// waiting for the timer.
+				// waiting for the timer, and the timer resets for the next time it shows.
 				if(transform.GetSiblingIndex()!=2)
+				{
+						counter=0.0f;
 						helptext1.SetActive(false);
+				}
 			}
 		}
 		if(helptext2!=null)
@@ -84,7 +87,10 @@ public class MenuDragSR : MonoBehaviour {
 			if (helptext2.activeSelf && gameObject.name=="CARYELLOW")
 			{
 				if(transform.GetSiblingIndex()!=2)
+				{
+					counter=0.0f;
 					helptext2.SetActive(false);
+				}
 			}}
 		
 	}
