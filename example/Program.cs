@@ -1,5 +1,5 @@
 // The host's part: builds in code what the scenes would hold, plays a short session through the
-// scripts as a player would, and prints what they produced for each job.
+// scripts as a player would, and prints what they produced for each part of the game.
 using System;
 using System.Linq;
 using UnityEngine;
